@@ -1,0 +1,10 @@
+namespace RCSidekick.Application
+{
+    public class RCSidekickApplicationService
+    {
+        public RCSidekickApplicationService()
+        {
+
+        }
+    }
+}

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using RCSidekick.Infrastructure.Services;
 using Database.Model;
@@ -27,6 +28,24 @@ namespace RCSidekick.UI
         #region Public Methods
         public BaseForm()
         {
+        }
+
+        /// <summary>
+        /// Keeps the one database helper that all forms use, and reads the default* fields from the
+        /// Setting rows that SQLiteDatabaseHelper.OnCreate seeds.
+        /// </summary>
+        public static void LoadDefaults(SQLiteDatabaseHelper helper)
+        {
+            databaseHelper = helper;
+            SettingRepository settings = new SettingRepository(helper);
+            defaultBatteryTypeId = int.Parse(settings.GetSetting("Battery.BatteryTypeId").Value);
+            defaultBatteryCellsInSeries = int.Parse(settings.GetSetting("Battery.CellsInSeries").Value);
+            defaultBatteryPacksInParallel = int.Parse(settings.GetSetting("Battery.PacksInParallel").Value);
+            defaultBatteryDisplayInactive = bool.Parse(settings.GetSetting("Battery.DisplayInactive").Value);
+            defaultCycleTypeId = int.Parse(settings.GetSetting("Cycle.CycleTypeId").Value);
+            defaultCycleRateCValue = decimal.Parse(settings.GetSetting("Cycle.CycleRateCValue").Value, CultureInfo.InvariantCulture);
+            defaultModelTypeId = int.Parse(settings.GetSetting("Model.ModelTypeId").Value);
+            defaultModelDisplayInactive = bool.Parse(settings.GetSetting("Model.DisplayInactive").Value);
         }
 
         /// <summary>

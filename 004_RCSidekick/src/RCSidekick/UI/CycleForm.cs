@@ -1,4 +1,3 @@
-using FormExtenders;
 using RCSidekick.Chargers;
 using RCSidekick.Infrastructure.Services;
 using RCSidekick.Utilities;

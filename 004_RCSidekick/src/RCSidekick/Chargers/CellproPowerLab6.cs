@@ -64,9 +64,9 @@ namespace RCSidekick.Chargers
 
                 #endregion
 
-                // Max over the raw tokens compares JSON values, and cycles are walked from 0 up to
-                // it, so a missing cycle number just yields no rows.
-                var cyclesInFile = (int)filteredData.Max(m => m["Cycle"]);
+                // Cycles are walked from 0 up to the highest number, so a missing cycle number just
+                // yields no rows.
+                var cyclesInFile = filteredData.Max(m => (int)m["Cycle"]);
                 // Inclusive bound, so a file whose highest cycle is 2 visits cycles 0, 1 and 2.
                 for (var cycle = 0; cycle <= cyclesInFile; cycle++)
                 {
@@ -121,12 +121,12 @@ namespace RCSidekick.Chargers
                             #region Add values to the model.
 
                             model.Mode = filteredDataBeginningOfModePhase.Value<int>("Mode");
-                            model.DateTime = filteredDataBeginningOfModePhase.Value<DateTime>("DateTime");
+                            model.DateTime = filteredDataBeginningOfModePhase.Value<DateTime>("@DateTime");
                             model.PackVolts = filteredDataBeginningOfModePhase.Value<decimal>("PackVolts");
                             // Peak rather than average over the phase; e.g. rows with 1.2 and 1.5
                             // give 1.5.
-                            model.SupplyAmps = (decimal)filteredDataForMode.Max(m => m["SupplyAmps"]);
-                            model.AvgAmps = (decimal)filteredDataForMode.Max(m => m["AvgAmps"]);
+                            model.SupplyAmps = filteredDataForMode.Max(m => (decimal)m["SupplyAmps"]);
+                            model.AvgAmps = filteredDataForMode.Max(m => (decimal)m["AvgAmps"]);
 
                             // Cell IR values.
                             decimal[] cellIRs = new decimal[16];
@@ -191,10 +191,10 @@ namespace RCSidekick.Chargers
                             #region Add values to the model.
 
                             model.Mode = filteredDataBeginningOfModePhase.Value<int>("Mode");
-                            model.DateTime = filteredDataBeginningOfModePhase.Value<DateTime>("DateTime");
+                            model.DateTime = filteredDataBeginningOfModePhase.Value<DateTime>("@DateTime");
                             model.PackVolts = filteredDataBeginningOfModePhase.Value<decimal>("PackVolts");
-                            model.SupplyAmps = (decimal)filteredDataForMode.Max(m => m["SupplyAmps"]);
-                            model.AvgAmps = (decimal)filteredDataForMode.Max(m => m["AvgAmps"]);
+                            model.SupplyAmps = filteredDataForMode.Max(m => (decimal)m["SupplyAmps"]);
+                            model.AvgAmps = filteredDataForMode.Max(m => (decimal)m["AvgAmps"]);
 
                             // Cell IR values.
                             decimal[] cellIRs = new decimal[16];

@@ -215,7 +215,7 @@ namespace RCSidekick.UI
       this.mChargeRate.Text = string.Format( "{0}", this.mCycleModels.First().ChargeRate );
 
       // Calculate the amps required to charge this cycle
-      decimal chargeAmps = defaultCycleRateCValue * this.mTotalCapacity;
+      decimal chargeAmps = this.mCycleModels.First().ChargeRate * this.mTotalCapacity;
       this.mCalculatedAmps.Text = string.Format( "= ( {0}A or {1}mAh )", chargeAmps / 1000, chargeAmps );
 
       this.mVoltsRemaining.Text = string.Format( "{0}", this.mCycleModels.First().RemainingVoltage );

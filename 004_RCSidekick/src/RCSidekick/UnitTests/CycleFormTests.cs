@@ -90,6 +90,7 @@ namespace RCSidekick.UnitTests
             {
                 Assert.AreEqual("New Parallel Cycle", form.Text);
                 Assert.AreEqual("0.5", FormDriver.Find<TextBox>(form, "mChargeRate").Text);
+                Assert.AreEqual("= ( 2.2A or 2200.0mAh )", FormDriver.Find<Label>(form, "mCalculatedAmps").Text);
                 Click(form, "mOK");
             });
             FormDriver.RunProgram("B1", "B2");

@@ -66,6 +66,7 @@ namespace RCSidekick.UI
       this.AcceptButton = this.mOK;
       this.AutoScaleDimensions = new System.Drawing.SizeF( 6F, 13F );
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+      this.AutoSize = true;
       this.CancelButton = this.mCancel;
       this.ClientSize = new System.Drawing.Size( 242, 80 );
       this.ControlBox = false;

@@ -17,7 +17,7 @@ namespace RCSidekick.UI
 
     #region Constructors
 
-    public CycleTypeForm( CycleType cycleTypeModel = null )
+    public CycleTypeForm( CycleType cycleTypeModel )
     {
       this.CycleTypeModel = cycleTypeModel;
       this.InitializeComponent();

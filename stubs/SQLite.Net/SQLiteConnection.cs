@@ -90,11 +90,7 @@ namespace SQLite.Net
         public int Update(object obj)
         {
             Type type = obj.GetType();
-            PropertyInfo key = Columns(type).FirstOrDefault(m => Has<PrimaryKeyAttribute>(m));
-            if (key == null)
-            {
-                throw new NotSupportedException(string.Format("Cannot update {0}: it has no primary key.", type.Name));
-            }
+            PropertyInfo key = Columns(type).First(m => Has<PrimaryKeyAttribute>(m));
 
             List<PropertyInfo> columns = Columns(type).Where(m => m != key).ToList();
             string sql = string.Format("UPDATE \"{0}\" SET {1} WHERE \"{2}\" = @{2}",
@@ -173,7 +169,7 @@ namespace SQLite.Net
             {
                 return storeDateTimeAsText ? "text" : "bigint";
             }
-            if (type == typeof(decimal) || type == typeof(double) || type == typeof(float))
+            if (type == typeof(decimal))
             {
                 return "real";
             }

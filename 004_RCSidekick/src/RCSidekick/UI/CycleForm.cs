@@ -559,8 +559,6 @@ namespace RCSidekick.UI
         DialogResult result = openFileDialog.ShowDialog( this );
         if( result == DialogResult.OK && openFileDialog.FileName.Length >= 0 )
         {
-          // The name is kept so that OK can rename the file once the cycle has been saved.
-          this.mImportFileName = openFileDialog.FileName;
           this.mPl6Models = new CellproPowerLab6().ParseDataFile( openFileDialog.FileName );
           // Only the last record in the file is used to fill the form.
           CellproPowerLab6Model pl6Model = this.mPl6Models.Last();
@@ -598,6 +596,9 @@ namespace RCSidekick.UI
             this.mIR16.Text = String.Format( "{0}", pl6Model.Cell16IR );
 
             this.mNotes.Text = pl6Model.Notes;
+
+            // The name is kept so that OK can rename the file once the cycle has been saved.
+            this.mImportFileName = openFileDialog.FileName;
           }
           else
           {

@@ -201,18 +201,21 @@ namespace RCSidekick.UnitTests
         [Test]
         public void ImportRefusesALogOfAnotherCellCount()
         {
+            string imported = WriteLog(3, "1.0", "2.2", "4.4");
             string path = WriteLog(4, "1.0", "1.0", "1.0");
 
             FormDriver.When(m => m is CycleForm, form =>
             {
+                Import(form, imported);
                 Func<string> caption = FormDriver.CloseMessageBox();
                 Import(form, path);
                 Assert.AreEqual("Import Error", caption());
-                Assert.AreEqual("", FormDriver.Find<TextBox>(form, "mNotes").Text);
-                Click(form, "mCancel");
+                Assert.AreEqual("2.000", FormDriver.Find<TextBox>(form, "mChargeRate").Text);
+                Click(form, "mOK");
             });
             new CycleForm(new List<Battery>() { Battery("B1") }).ShowDialog();
 
+            Assert.IsTrue(File.Exists(imported + ".IMPORTED"));
             Assert.IsTrue(File.Exists(path));
         }
 

@@ -12,24 +12,37 @@ namespace Database
         /// </summary>
         protected static SQLite.Net.SQLiteConnection db = null;
 
+        /// <summary>
+        /// The instances alive that share the connection.
+        /// </summary>
+        protected static int instances = 0;
+
         public SQLiteDatabase(string databasePath)
         {
-            // Later instances reuse the open connection and ignore their own databasePath.
-            if (db == null)
+            lock (locker)
             {
-                db = new SQLite.Net.SQLiteConnection(new SQLite.Net.Platform.Win32.SQLitePlatformWin32(), databasePath);
+                instances++;
+
+                // Later instances reuse the open connection and ignore their own databasePath.
+                if (db == null)
+                {
+                    db = new SQLite.Net.SQLiteConnection(new SQLite.Net.Platform.Win32.SQLitePlatformWin32(), databasePath);
+                }
             }
         }
 
         /// <summary>
-        /// The finalizer closes the shared connection for every instance, not just this one.
+        /// The finalizer of the last instance alive closes the shared connection.
         /// </summary>
         ~SQLiteDatabase()
         {
-            if (db != null)
+            lock (locker)
             {
-                db.Close();
-                db = null;
+                if (--instances == 0 && db != null)
+                {
+                    db.Close();
+                    db = null;
+                }
             }
         }
 

@@ -102,8 +102,8 @@ namespace Database
                     {
                         //This is a new database, so create the SQLiteOpenHelperModel.  
                         db.CreateTable<SQLiteOpenHelperModel>();
-                        // A new file must start at version 1; any other value throws after the
-                        // file and version table already exist.
+                        // A new file must start at version 1; any other value removes the file
+                        // again and throws, so a later start can still create it.
                         if (DatabaseVersion == 1)
                         {
                             //Only for a new database do we want to insert the first entry to track the version.
@@ -112,6 +112,8 @@ namespace Database
                         }
                         else
                         {
+                            db.Close();
+                            File.Delete(DatabasePathFileName);
                             throw new Exception("For a new database, the version must start at 1.");
                         }
 

@@ -58,6 +58,10 @@ namespace RCSidekick.UnitTests
 
             Exception refused = Assert.Throws<Exception>(() => new SQLiteDatabaseHelper());
             Assert.AreEqual("For a new database, the version must start at 1.", refused.Message);
+
+            SQLiteOpenHelper.DatabaseVersion = 1;
+            new SQLiteDatabaseHelper();
+            Assert.AreEqual(1, StoredVersion());
         }
 
         [Test]
@@ -77,13 +81,16 @@ namespace RCSidekick.UnitTests
         {
             BatteryBrandRepository brands = new BatteryBrandRepository(helper);
             Assert.AreEqual(0, brands.Save(new BatteryBrand() { Brand = "Turnigy" }));
-            Assert.AreEqual(1, brands.Save(new BatteryBrand() { Brand = "Zippy" }));
+            Assert.AreEqual(2, brands.Save(new BatteryBrand() { Brand = "Zippy" }));
             Assert.AreEqual(new[] { "Turnigy", "Zippy" }, brands.GetBatteryBrands().Select(m => m.Brand));
-            Assert.AreEqual(1, new BatteryTypeRepository(helper).Save(new BatteryType() { Type = "LiHV" }));
+            Assert.AreEqual(4, new BatteryTypeRepository(helper).Save(new BatteryType() { Type = "LiHV" }));
             Assert.Throws<Exception>(() => new BatteryTypeRepository(helper).Save(new BatteryType() { Type = "LiPo" }));
             Assert.AreEqual(0, new CycleTypeRepository(helper).Save(new CycleType() { Type = "Storage" }));
+            Assert.AreEqual(5, new CycleTypeRepository(helper).Save(new CycleType() { Type = "Break-in" }));
             Assert.AreEqual(0, new ModelTypeRepository(helper).Save(new RCModelType() { Type = "Airplane" }));
+            Assert.AreEqual(4, new ModelTypeRepository(helper).Save(new RCModelType() { Type = "Glider" }));
             Assert.AreEqual(0, new DamageAssessmentRepository(helper).Save(new DamageAssessmentType() { Type = "None" }));
+            Assert.AreEqual(4, new DamageAssessmentRepository(helper).Save(new DamageAssessmentType() { Type = "Light" }));
 
             BatteryRepository batteries = new BatteryRepository(helper);
             Battery battery = batteries.GetBatteryById(3);
@@ -94,6 +101,7 @@ namespace RCSidekick.UnitTests
             Assert.AreEqual(new[] { "B3 old" }, batteries.GetBatteriesByType(2).Select(m => m.Label));
             Assert.AreEqual(3, batteries.GetBatteriesByType(0).Count);
             Assert.AreEqual(4, batteries.GetNextId());
+            Assert.AreEqual(4, batteries.Save(new Battery() { Label = "B4" }));
 
             SettingRepository settings = new SettingRepository(helper);
             Setting setting = settings.GetSetting("Model.DisplayInactive");
@@ -103,7 +111,7 @@ namespace RCSidekick.UnitTests
 
             LocationRepository locations = new LocationRepository(helper);
             locations.Save(new Location() { Name = "Park", Latitude = 51.5m });
-            locations.Save(new Location() { Name = "Field" });
+            Assert.AreEqual(2, locations.Save(new Location() { Name = "Field" }));
             Assert.AreEqual(0, locations.Save(new Location() { Name = "Park" }));
             Assert.AreEqual(new[] { "Field", "Park" }, locations.GetLocations().Select(m => m.Name));
         }
@@ -112,9 +120,9 @@ namespace RCSidekick.UnitTests
         public void ModelsAndTheirUsesAreFoundAndCountedForThisYear()
         {
             ModelRepository models = new ModelRepository(helper);
-            Assert.AreEqual(2, models.GetNextId());
+            Assert.AreEqual(1, models.GetNextId());
             models.Save(new RCModel() { ModelLabel = "Q1", ModelTypeId = 2 });
-            models.Save(new RCModel() { ModelLabel = "A1", ModelTypeId = 1 });
+            Assert.AreEqual(2, models.Save(new RCModel() { ModelLabel = "A1", ModelTypeId = 1 }));
             Assert.AreEqual(new[] { "A1", "Q1" }, models.GetModels().Select(m => m.ModelLabel));
             Assert.AreEqual("Q1", models.GetModelsByTypeId(2).Single().ModelLabel);
             Assert.AreEqual("A1", models.GetModelById(2).ModelLabel);
@@ -132,7 +140,7 @@ namespace RCSidekick.UnitTests
             CycleRepository cycles = new CycleRepository(helper);
             cycles.Save(new Cycle() { BatteryId = 1, CycleTypeId = 1, CycleDate = now.AddYears(-1) });
             cycles.Save(new Cycle() { BatteryId = 1, CycleTypeId = 1, CycleDate = now });
-            cycles.Save(new Cycle() { BatteryId = 2, CycleTypeId = 1, CycleDate = now });
+            Assert.AreEqual(3, cycles.Save(new Cycle() { BatteryId = 2, CycleTypeId = 1, CycleDate = now }));
             Assert.AreEqual(1, cycles.GetAnnualCycleCountByBatteryId(1));
             Assert.AreEqual(now.Year, cycles.GetCyclesByBatteryId(1).First().CycleDate.Year);
             Assert.AreEqual(now.Year - 1, cycles.GetCycles().First().CycleDate.Year);

@@ -31,9 +31,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                // Only the inner exception is printed, so the message from an exception without an
-                // inner one is lost.
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return batteryBrand;
@@ -57,7 +55,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return batteryBrand;
@@ -75,8 +73,9 @@ namespace RCSidekick.Infrastructure.Services
                 {
                     if (model.Id == 0)
                     {
-                        // Insert's return value is returned as is, not read back from model.Id.
-                        id = db.Insert(model);
+                        // Insert sets the new auto-increment Id on the model.
+                        db.Insert(model);
+                        id = model.Id;
                     }
                     else
                     {
@@ -89,7 +88,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return id;

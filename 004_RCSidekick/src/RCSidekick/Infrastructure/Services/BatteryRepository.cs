@@ -33,7 +33,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return batteries;
@@ -65,7 +65,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return batteries;
@@ -86,7 +86,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return batteries;
@@ -105,7 +105,8 @@ namespace RCSidekick.Infrastructure.Services
                 {
                     if (model.Id == 0)
                     {
-                        id = db.Insert(model);
+                        db.Insert(model);
+                        id = model.Id;
                     }
                     else
                     {
@@ -116,7 +117,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return id;
@@ -127,9 +128,9 @@ namespace RCSidekick.Infrastructure.Services
         /// </summary>
         public int GetMaxId()
         {
-            // Defaults to 1 on an empty table, so GetNextId returns 2 there. With a highest Id of
+            // Defaults to 0 on an empty table, so GetNextId returns 1 there. With a highest Id of
             // 7 it returns 8.
-            int maxId = 1;
+            int maxId = 0;
 
             using (SQLite.Net.SQLiteConnection db = dbHelper.GetWritableDatabase())
             {

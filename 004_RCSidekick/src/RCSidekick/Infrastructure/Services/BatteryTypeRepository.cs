@@ -31,7 +31,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return batteryTypes;
@@ -52,7 +52,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return batteryType;
@@ -71,7 +71,8 @@ namespace RCSidekick.Infrastructure.Services
                 {
                     if (model.Id == 0)
                     {
-                        id = db.Insert(model);
+                        db.Insert(model);
+                        id = model.Id;
                     }
                     else
                     {

@@ -31,7 +31,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return cycleTypes;
@@ -65,7 +65,8 @@ namespace RCSidekick.Infrastructure.Services
                 {
                     if (model.Id == 0)
                     {
-                        id = db.Insert(model);
+                        db.Insert(model);
+                        id = model.Id;
                     }
                     else
                     {
@@ -76,7 +77,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return id;

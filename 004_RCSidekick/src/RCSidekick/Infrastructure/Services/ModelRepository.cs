@@ -31,7 +31,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return models;
@@ -53,7 +53,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return model;
@@ -74,18 +74,18 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return models;
         }
 
         /// <summary>
-        /// No try/catch, so database errors reach the caller. Returns 1 on an empty table.
+        /// No try/catch, so database errors reach the caller. Returns 0 on an empty table.
         /// </summary>
         public int GetMaxId()
         {
-            int maxId = 1;
+            int maxId = 0;
 
             using (SQLite.Net.SQLiteConnection db = dbHelper.GetWritableDatabase())
             {
@@ -100,7 +100,7 @@ namespace RCSidekick.Infrastructure.Services
         }
 
         /// <summary>
-        /// The value is one past the current maximum: 1 on an empty table gives 2, and 12 gives 13.
+        /// The value is one past the current maximum: 0 on an empty table gives 1, and 12 gives 13.
         /// Nothing is reserved for the caller.
         /// </summary>
         public int GetNextId()
@@ -121,7 +121,8 @@ namespace RCSidekick.Infrastructure.Services
                 {
                     if (model.Id == 0)
                     {
-                        id = db.Insert(model);
+                        db.Insert(model);
+                        id = model.Id;
                     }
                     else
                     {
@@ -132,7 +133,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return id;

@@ -31,7 +31,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return modelTypes;
@@ -52,7 +52,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return modelType;
@@ -71,7 +71,8 @@ namespace RCSidekick.Infrastructure.Services
                 {
                     if (model.Id == 0)
                     {
-                        id = db.Insert(model);
+                        db.Insert(model);
+                        id = model.Id;
                     }
                     else
                     {
@@ -82,7 +83,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return id;

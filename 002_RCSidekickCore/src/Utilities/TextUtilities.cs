@@ -16,13 +16,9 @@ namespace RCSidekick.Core.Utilities
         {
             bool isNotNumeric = false;
 
-            // Select deletes everything
-            if (controlText.SelectedText.Length == controlText.Text.Length)
-            {
-                // Clears the box when everything is selected, so the checks below see empty text;
-                // this also happens for an empty box.
-                controlText.Text = string.Empty;
-            }
+            // Select deletes everything: the typed key replaces the whole text, so the checks below
+            // see empty text while the box keeps its own until the key is typed.
+            string text = controlText.SelectedText.Length == controlText.Text.Length ? string.Empty : controlText.Text;
 
             if (!Char.IsControl(key) && !Char.IsDigit(key) && key != '.' && key != '-')
             {
@@ -36,16 +32,17 @@ namespace RCSidekick.Core.Utilities
                 isNotNumeric = true;
             }
 
-            int decimalIndex = controlText.Text.IndexOf('.');
+            int decimalIndex = text.IndexOf('.');
             if (key == '.' && decimalIndex > -1)
             {
                 // Already a decimal in the text
                 isNotNumeric = true;
             }
             
-            // Text.Length minus the dot index exceeds precision once the digits after the dot
-            // reach it, e.g. "1.23" gives 4-1=3, which is over 2.
-            if(!Char.IsControl(key) && decimalIndex > -1 && ((controlText.Text.Length - decimalIndex) > precision))
+            // Only a digit added after the dot can lengthen the fraction. Text.Length minus the dot
+            // index exceeds precision once the digits after the dot reach it, e.g. "1.23" gives
+            // 4-1=3, which is over 2.
+            if(!Char.IsControl(key) && decimalIndex > -1 && controlText.SelectionStart > decimalIndex && controlText.SelectionLength == 0 && ((text.Length - decimalIndex) > precision))
             {
                 // More decimal places that is allowed
                 isNotNumeric = true;
@@ -57,9 +54,7 @@ namespace RCSidekick.Core.Utilities
                 isNotNumeric = true;
             }
 
-            // Checks text length, not caret position, so a minus is rejected once anything has
-            // been typed.
-            if(key == '-' && controlText.Text.Length > 0)
+            if(key == '-' && (controlText.SelectionStart > 0 || text.IndexOf('-') > -1))
             {
                 // Only allow '-' as the first character
                 isNotNumeric = true;

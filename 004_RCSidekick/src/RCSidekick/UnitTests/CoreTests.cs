@@ -123,6 +123,15 @@ namespace RCSidekick.UnitTests
             Assert.IsTrue(typed("", '-', true, false));
             Assert.IsFalse(typed("", '-', true, true));
             Assert.IsTrue(typed("1", '-', true, true));
+
+            using (TextBox box = new TextBox() { Text = "1.23" })
+            {
+                box.SelectAll();
+                Assert.IsTrue(refused(box, 'a', true, 2, false));
+                Assert.AreEqual("1.23", box.Text);
+                box.Select(0, 0);
+                Assert.IsFalse(refused(box, '4', true, 2, false));
+            }
         }
     }
 }

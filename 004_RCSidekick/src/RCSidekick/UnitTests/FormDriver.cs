@@ -106,7 +106,7 @@ namespace RCSidekick.UnitTests
             typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { e });
             if (!e.Handled && !char.IsControl(key))
             {
-                box.AppendText(key.ToString());
+                box.SelectedText = key.ToString();
             }
             return e.Handled;
         }

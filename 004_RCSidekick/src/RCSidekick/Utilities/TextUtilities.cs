@@ -8,11 +8,9 @@ namespace RCSidekick.Utilities {
         /// </summary>
         public static bool OnlyNumeric(TextBox controlText, char key, bool allowDecimal = false, int precision = 2, bool allowNegative = false) {
             bool restrict = false;
-            // When the whole text is selected it is cleared first, so the checks below see an
-            // empty box and the typed key replaces it.
-            if (controlText.SelectedText.Length == controlText.Text.Length) {
-                controlText.Text = string.Empty;
-            }
+            // When the whole text is selected the typed key replaces it, so the checks below see
+            // an empty box; the box keeps its own text until the key is typed.
+            string text = controlText.SelectedText.Length == controlText.Text.Length ? string.Empty : controlText.Text;
             if (!char.IsControl(key) && !char.IsDigit(key) && key != '.' && key != '-') {
                 restrict = true;
             }
@@ -21,16 +19,16 @@ namespace RCSidekick.Utilities {
                     restrict = true;
                 }
             }
-            int decimalIndex = controlText.Text.IndexOf('.');
+            int decimalIndex = text.IndexOf('.');
             if (key == '.') {
                 if (decimalIndex > -1) {
                     restrict = true;
                 }
             }
             if (!char.IsControl(key)) {
-                // Blocks input once the fraction is full, e.g. "1.25" with precision 2 rejects a
-                // third digit.
-                if (decimalIndex > -1 && controlText.Text.Length - decimalIndex > precision) {
+                // Blocks a digit typed after the point once the fraction is full, e.g. "1.25" with
+                // precision 2 rejects a third digit.
+                if (decimalIndex > -1 && controlText.SelectionStart > decimalIndex && controlText.SelectionLength == 0 && text.Length - decimalIndex > precision) {
                     restrict = true;
                 }
             }
@@ -42,7 +40,7 @@ namespace RCSidekick.Utilities {
 
             // A minus sign is only allowed as the first character.
             if(key == '-') {
-                if (controlText.Text.Length > 0) {
+                if (controlText.SelectionStart > 0 || text.IndexOf('-') > -1) {
                     restrict = true;
                 }
             }

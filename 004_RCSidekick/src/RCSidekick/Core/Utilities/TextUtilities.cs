@@ -12,12 +12,9 @@ namespace RCSidekick.Core.Utilities
         {
             bool suppress = false;
 
-            // When the whole text is selected it is cleared first, so the typed key replaces it
-            // and the checks below see empty text.
-            if (controlText.SelectedText.Length == controlText.Text.Length)
-            {
-                controlText.Text = string.Empty;
-            }
+            // When the whole text is selected the typed key replaces it, so the checks below see
+            // empty text; the box keeps its own until the key is typed.
+            var text = controlText.SelectedText.Length == controlText.Text.Length ? string.Empty : controlText.Text;
 
             if (!char.IsControl(key)
                 && !char.IsDigit(key)
@@ -33,7 +30,7 @@ namespace RCSidekick.Core.Utilities
             }
 
             // only allow one decimal point
-            var decimalIndex = controlText.Text.IndexOf('.');
+            var decimalIndex = text.IndexOf('.');
 
             // The text before the key is checked, so a second point is rejected even if the
             // selection would have removed the first.
@@ -48,11 +45,12 @@ namespace RCSidekick.Core.Utilities
             // met
             if (!char.IsControl(key)
                 && decimalIndex > -1
-                && (controlText.Text.Length - decimalIndex) > precision)
+                && controlText.SelectionStart > decimalIndex
+                && controlText.SelectionLength == 0
+                && (text.Length - decimalIndex) > precision)
             {
-                // Uses text length minus the point index, so the caret position is ignored. With
-                // precision 2, "1.23" has length 4 and index 1, 4 - 1 = 3 > 2, so more digits are
-                // blocked, even before the point.
+                // Only a digit typed after the point is blocked. With precision 2, "1.23" has
+                // length 4 and index 1, 4 - 1 = 3 > 2.
                 suppress = true;
             }
 
@@ -63,10 +61,8 @@ namespace RCSidekick.Core.Utilities
 
             // '-' sign should only be allowed as the first character
             if (key == '-'
-                && controlText.Text.Length > 0)
+                && (controlText.SelectionStart > 0 || text.IndexOf('-') > -1))
             {
-                // Checks text length and not caret position, so '-' is allowed only while the box
-                // is empty.
                 suppress = true;
             }
 

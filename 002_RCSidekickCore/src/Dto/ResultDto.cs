@@ -83,6 +83,10 @@ namespace RCSidekick.Core.Dto
             reader.ReadEndElement();
 
 
+            // An empty Result is one empty element, with no closing tag of its own.
+            reader.MoveToContent();
+            bool emptyResult = reader.IsEmptyElement;
+
             reader.ReadStartElement("Result");
 
             // Reads entries until the closing Result tag; an empty Result ends at once.
@@ -95,16 +99,25 @@ namespace RCSidekick.Core.Dto
                 // The type attribute is read before entering Value, because attributes belong to
                 // the Value element itself.
                 var subElementType = reader.GetAttribute("FullType");
+                object subTypeVal = null;
 
-                reader.ReadStartElement("Value");
+                if (subElementType == null)
+                {
+                    // A null value is an empty Value element without a type.
+                    reader.Skip();
+                }
+                else
+                {
+                    reader.ReadStartElement("Value");
 
-                // Type.GetType returns null for types outside this assembly and mscorlib unless
-                // the name is assembly-qualified; FullName is not.
-                Type subElementTypeT = Type.GetType(subElementType);
+                    // Type.GetType returns null for types outside this assembly and mscorlib unless
+                    // the name is assembly-qualified; FullName is not.
+                    Type subElementTypeT = Type.GetType(subElementType);
 
-                var subTypeVal = reader.ReadElementContentAs(subElementTypeT, null, reader.Name, "");
+                    subTypeVal = reader.ReadElementContentAs(subElementTypeT, null, reader.Name, "");
 
-                reader.ReadEndElement();
+                    reader.ReadEndElement();
+                }
 
                 reader.ReadEndElement();
 
@@ -114,6 +127,13 @@ namespace RCSidekick.Core.Dto
                 Result.Add(subElementKey, subTypeVal);
             }
 
+            if (!emptyResult)
+            {
+                reader.ReadEndElement();
+            }
+
+            // The closing ResultDto and wrapper tags, so the reader ends after this object.
+            reader.ReadEndElement();
             reader.ReadEndElement();
         }
 
@@ -147,12 +167,15 @@ namespace RCSidekick.Core.Dto
 
                 writer.WriteStartElement("Value");
 
-                // Throws for a null value, since GetType needs an instance.
-                writer.WriteAttributeString("FullType", Result[s].GetType().FullName);
-                var subObjType = Result[s].GetType();
-                var subObjSer = new XmlSerializer(subObjType);
+                // A null value is written as an empty Value element without a type.
+                if (Result[s] != null)
+                {
+                    writer.WriteAttributeString("FullType", Result[s].GetType().FullName);
+                    var subObjType = Result[s].GetType();
+                    var subObjSer = new XmlSerializer(subObjType);
 
-                subObjSer.Serialize(writer, Result[s]);
+                    subObjSer.Serialize(writer, Result[s]);
+                }
 
                 writer.WriteEndElement();
 

@@ -79,6 +79,9 @@ namespace RCSidekick.Dto
             PrimaryResult = (T) valueSerializer.Deserialize(reader);
             reader.ReadEndElement(); // End of "PrimaryResult"
 
+            // An empty Result is one empty element, with no end tag of its own.
+            reader.MoveToContent();
+            bool emptyResult = reader.IsEmptyElement;
             reader.ReadStartElement("Result"); // Start at "Result"
 
             // Loops over Entry elements until the closing tag of Result comes up.
@@ -90,13 +93,22 @@ namespace RCSidekick.Dto
                 // FullType sits on the Value element, which is where the reader is once Key has
                 // been read.
                 string typeString = reader.GetAttribute("FullType");
+                object value = null;
 
-                reader.ReadStartElement("Value"); // Start at "Value"
-                // Type.GetType on a bare FullName resolves only types in mscorlib or the calling
-                // assembly; otherwise it returns null.
-                Type resultType = Type.GetType(typeString);
-                object value = reader.ReadElementContentAs(resultType, null, reader.Name, "");
-                reader.ReadEndElement(); 
+                if (typeString == null)
+                {
+                    // A null value is an empty Value element without a type.
+                    reader.Skip();
+                }
+                else
+                {
+                    reader.ReadStartElement("Value"); // Start at "Value"
+                    // Type.GetType on a bare FullName resolves only types in mscorlib or the calling
+                    // assembly; otherwise it returns null.
+                    Type resultType = Type.GetType(typeString);
+                    value = reader.ReadElementContentAs(resultType, null, reader.Name, "");
+                    reader.ReadEndElement();
+                }
 
                 reader.ReadEndElement();
                 // Skips whitespace so the loop test sees the next Entry or the end tag of Result.
@@ -104,7 +116,12 @@ namespace RCSidekick.Dto
                 Result.Add(key, value);
             }
 
-            reader.ReadEndElement(); // End of "Result"
+            if (!emptyResult)
+            {
+                reader.ReadEndElement(); // End of "Result"
+            }
+            reader.ReadEndElement(); // End of "ResultDto"
+            reader.ReadEndElement(); // End of the element that holds this object
         }
 
         public void WriteXml(XmlWriter writer)
@@ -130,15 +147,18 @@ namespace RCSidekick.Dto
                 writer.WriteStartElement("Entry");
                 writer.WriteElementString("Key", key);
                 writer.WriteStartElement("Value");
-                // Writes each value's runtime type name so ReadXml can rebuild it; a null value
-                // throws here.
-                writer.WriteAttributeString("FullType", Result[key].GetType().FullName);
-
                 object value = Result[key];
-                Type resultType = value.GetType();
+                // Writes each value's runtime type name so ReadXml can rebuild it; a null value is
+                // an empty Value element without a type.
+                if (value != null)
+                {
+                    writer.WriteAttributeString("FullType", Result[key].GetType().FullName);
 
-                var serializer = new XmlSerializer(resultType);
-                serializer.Serialize(writer, value);
+                    Type resultType = value.GetType();
+
+                    var serializer = new XmlSerializer(resultType);
+                    serializer.Serialize(writer, value);
+                }
 
                 writer.WriteEndElement();
                 writer.WriteEndElement();

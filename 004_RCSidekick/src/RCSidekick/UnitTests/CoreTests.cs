@@ -1,6 +1,7 @@
 extern alias core;
 
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -34,14 +35,16 @@ namespace RCSidekick.UnitTests
             core::RCSidekick.Core.Dto.ResultDto<string> coreResult = new core::RCSidekick.Core.Dto.ResultDto<string>() { Success = true, PrimaryMessage = "Saved", PrimaryResult = "B1" };
             coreResult.Result.Add("Cycles", 3);
             coreResult.Result.Add("Label", "B1");
-            core::RCSidekick.Core.Dto.ResultDto<string> coreRead = RoundTrip(coreResult);
-            Assert.AreEqual(new object[] { true, "Saved", "B1", 3, "B1" }, new object[] { coreRead.Success, coreRead.PrimaryMessage, coreRead.PrimaryResult, coreRead.Result["Cycles"], coreRead.ResultString("Label") });
+            coreResult.Result.Add("Note", null);
+            List<core::RCSidekick.Core.Dto.ResultDto<string>> coreRead = RoundTrip(new List<core::RCSidekick.Core.Dto.ResultDto<string>>() { coreResult, new core::RCSidekick.Core.Dto.ResultDto<string>() { PrimaryMessage = "Empty" }, coreResult });
+            Assert.AreEqual(new object[] { true, "Saved", "B1", 3, "B1", "", "Empty", "Saved" }, new object[] { coreRead[0].Success, coreRead[0].PrimaryMessage, coreRead[0].PrimaryResult, coreRead[0].Result["Cycles"], coreRead[0].ResultString("Label"), coreRead[0].ResultString("Note"), coreRead[1].PrimaryMessage, coreRead[2].PrimaryMessage });
 
             RCSidekick.Dto.ResultDto<int> result = new RCSidekick.Dto.ResultDto<int>() { Success = true, PrimaryMessage = "Counted", PrimaryResult = 7 };
             result.Result.Add("Rate", 1.5m);
             result.Result.Add("Label", "B2");
-            RCSidekick.Dto.ResultDto<int> read = RoundTrip(result);
-            Assert.AreEqual(new object[] { true, "Counted", 7, 1.5m, "B2" }, new object[] { read.Success, read.PrimaryMessage, read.PrimaryResult, read.Result["Rate"], read.ResultString("Label") });
+            result.Result.Add("Note", null);
+            List<RCSidekick.Dto.ResultDto<int>> read = RoundTrip(new List<RCSidekick.Dto.ResultDto<int>>() { result, new RCSidekick.Dto.ResultDto<int>() { PrimaryMessage = "Empty" }, result });
+            Assert.AreEqual(new object[] { true, "Counted", 7, 1.5m, "B2", "", "Empty", "Counted" }, new object[] { read[0].Success, read[0].PrimaryMessage, read[0].PrimaryResult, read[0].Result["Rate"], read[0].ResultString("Label"), read[0].ResultString("Note"), read[1].PrimaryMessage, read[2].PrimaryMessage });
         }
 
         [Test]

@@ -37,7 +37,7 @@ namespace RCSidekick.Chargers
             var jsonDynamic = JObject.Parse(jsonText);
 
             // Get the data for this model that's in the file.
-            var filteredData = jsonDynamic["DataSetChg"]["Data"].Select(m => m);
+            var filteredData = (jsonDynamic["DataSetChg"]["Data"] ?? new JArray()).Select(m => m);
 
             // Count() runs the query over the Data token again; an empty set skips all parsing and
             // leaves the result null.

@@ -112,7 +112,7 @@ namespace RCSidekick.UI
             cb.Items.Clear();
             foreach (Battery item in items)
             {
-                int i = 0;
+                int i = -1;
                 if (item.Active || displayInactive)
                 {
                     i = cb.Items.Add(item);

@@ -314,6 +314,7 @@ namespace RCSidekick.UI
         this.SaveCycleType( form.CycleTypeModel );
         this.LoadCycleTypeList( form.CycleTypeModel );
       }
+      form.Dispose();
     }
 
     private void SaveCycleType( CycleType cycleTypeModel )
@@ -341,7 +342,15 @@ namespace RCSidekick.UI
       // Move the imported file name if specified...
       if( this.DialogResult != DialogResult.None && !string.IsNullOrEmpty(this.mImportFileName) )
       {
-        File.Move( this.mImportFileName, string.Format( "{0}.IMPORTED", this.mImportFileName ) );
+        try
+        {
+          File.Move( this.mImportFileName, string.Format( "{0}.IMPORTED", this.mImportFileName ) );
+        }
+        catch( Exception ex )
+        {
+          // The cycle is already saved; only the rename failed.
+          MessageBox.Show( this, ex.Message );
+        }
       }
         
     }
@@ -442,7 +451,7 @@ namespace RCSidekick.UI
 
     private void ctlCycleTypeList_SelectedIndexChanged( object sender, EventArgs e )
     {
-      this.mEditCycleType.Enabled = true;
+      this.mEditCycleType.Enabled = this.mCycleTypeList.SelectedIndex != -1;
     }
 
     private void ctlCycleRate_KeyPress( object sender, KeyPressEventArgs e )

@@ -185,17 +185,26 @@ namespace RCSidekick.UnitTests
         }
 
         [Test]
-        public void ImportTakesThePeakAmpsOfAPhase()
+        public void ImportTakesThePeakAmpsOfTheLastCycleAndKeepsALogItCannotRename()
         {
             string path = WriteLog(3, "1.0", "9.9", "11.0", "2.2");
+            File.WriteAllText(path, File.ReadAllText(path).Replace("<Cycle>1</Cycle><Mode>6", "<Cycle>9</Cycle><Mode>6").Replace("<Cycle>1</Cycle>", "<Cycle>10</Cycle>"));
+            File.WriteAllText(path + ".IMPORTED", "older log");
+            Func<string> caption = null;
 
             FormDriver.When(m => m is CycleForm, form =>
             {
                 Import(form, path);
                 Assert.AreEqual("5.000", FormDriver.Find<TextBox>(form, "mChargeRate").Text);
-                Click(form, "mCancel");
+                caption = FormDriver.CloseMessageBox();
+                Click(form, "mOK");
             });
             new CycleForm(new List<Battery>() { Battery("B1") }).ShowDialog();
+
+            Assert.IsNotNull(caption());
+            Assert.AreEqual(5.0m, new CycleRepository(helper).GetCycles().Single().ChargeRate);
+            Assert.IsTrue(File.Exists(path));
+            Assert.AreEqual("older log", File.ReadAllText(path + ".IMPORTED"));
         }
 
         [Test]

@@ -46,24 +46,6 @@ namespace RCSidekick.Infrastructure.Mappers
         /// </summary>
         public Battery MapDtoToEntity(BatteryDto dto, Battery entity = null)
         {
-            // Fresh navigation objects are built from the DTO rather than looked up, so only their
-            // Id, name, dirty flag and update time are carried over.
-            var batteryType = new BatteryType()
-            {
-                Id = dto.BatteryType.Id,
-                Type = dto.BatteryType.Type,
-                IsDirty = dto.BatteryType.IsDirty,
-                UpdateTime = dto.BatteryType.UpdateTime
-            };
-
-            var batteryBrand = new BatteryBrand()
-            {
-                Id = dto.BatteryBrand.Id,
-                Brand = dto.BatteryBrand.Brand,
-                IsDirty = dto.BatteryBrand.IsDirty,
-                UpdateTime = dto.BatteryBrand.UpdateTime
-            };
-
             if (entity == null)
             {
                 entity = new Battery()
@@ -72,10 +54,8 @@ namespace RCSidekick.Infrastructure.Mappers
                 };
             }
 
-            entity.BatteryType = batteryType;
-            entity.BatteryBrand = batteryBrand;
-            // The foreign key ids are set next to the navigation objects so both point at the same
-            // type and brand.
+            // Only the foreign keys are set: type and brand objects built here would be detached,
+            // and the context would insert them as new rows.
             entity.BatteryTypeId = dto.BatteryType.Id;
             entity.BatteryBrandId = dto.BatteryBrand.Id; 
             entity.Label = dto.Label;

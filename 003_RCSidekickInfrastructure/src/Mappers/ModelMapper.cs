@@ -41,16 +41,6 @@ namespace RCSidekick.Infrastructure.Mappers
         /// </summary>
         public Model MapDtoToEntity(ModelDto dto, Model entity = null)
         {
-            // A new ModelType object is built from the DTO's Id, Type and sync fields instead of
-            // loading the stored one.
-            var modelType = new ModelType()
-            {
-                Id = dto.ModelType.Id,
-                Type = dto.ModelType.Type,
-                IsDirty = dto.ModelType.IsDirty,
-                UpdateTime = dto.ModelType.UpdateTime
-            };
-
             if (entity == null)
             {
                 entity = new Model()
@@ -59,9 +49,8 @@ namespace RCSidekick.Infrastructure.Mappers
                 };
             }
 
-            entity.ModelType = modelType;
-            // The foreign key is set alongside the navigation object so both name the same model
-            // type.
+            // Only the foreign key is set: a model type object built here would be detached, and
+            // the context would insert it as a new row.
             entity.ModelTypeId = dto.ModelType.Id;
             entity.Label = dto.ModelLabel;
             entity.Name = dto.ModelName;

@@ -44,7 +44,7 @@ namespace RCSidekick.Infrastructure.Migrations
                         ModelTypeId = c.Int(nullable: false),
                         TypeTitle = c.String(nullable: false, maxLength: 10),
                         Title = c.String(nullable: false, maxLength: 20),
-                        Weight = c.DateTime(nullable: false),
+                        Weight = c.Int(nullable: false),
                         ServoWeight = c.Decimal(nullable: false, precision: 18, scale: 2, defaultValue: 0.00m),
                         MinPull = c.Int(nullable: false, defaultValue: 0),
                         MinPush = c.Int(nullable: false, defaultValue: 0),

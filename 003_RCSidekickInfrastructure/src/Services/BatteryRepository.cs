@@ -63,7 +63,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
             return batteryDtos;
         }
@@ -77,8 +77,8 @@ namespace RCSidekick.Infrastructure.Services
                 {
                     using (var context = new RCSidekickContext())
                     {
-                        // This first load keeps only batteries of the requested type, yet it fills
-                        // the shared cache, so later calls see only those batteries.
+                        // This first load keeps only batteries of the requested type; the shared
+                        // cache is filled with every battery.
                         var batteries = context.Batteries.Where(b=>b.BatteryTypeId == batteryTypeDto.Id).OrderBy(b => b.Capacity).
                             ThenBy(b => b.PacksInParallel).ThenBy(b => b.MaxContinuousDischargeRate).
                             ThenBy(b => b.MaxBurstDischargeRate).ThenBy(b => b.Label);
@@ -94,7 +94,7 @@ namespace RCSidekick.Infrastructure.Services
                             batteryDto.BatteryBrandId = batteryDto.BatteryBrand.Id;
                             batteryDtos.Add(batteryDto);
                         }
-                        RCSidekickRepository.RCSidekickData.Batteries = batteryDtos;
+                        GetBatteries();
                         SerializeRCSidekickData();
                     }
                 }
@@ -115,7 +115,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
             return batteryDtos;
         }
@@ -168,13 +168,12 @@ namespace RCSidekick.Infrastructure.Services
                     existingDto.UpdateTime = DateTime.Now;
                 }
 
-                // The whole cache is saved after each change, and a failure is only written to the
-                // console.
+                // The whole cache is saved after each change, and a failure reaches the caller.
                 SerializeRCSidekickData();
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                throw new Exception("Save Battery record failed.", ex);
             }
         }
     }

@@ -51,7 +51,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return list;
@@ -67,8 +67,8 @@ namespace RCSidekick.Infrastructure.Services
                 {
                     using (var db = new RCSidekickContext())
                     {
-                        // Only one type's models are loaded, yet they become the whole Models
-                        // cache, so GetModels afterwards lists just that type.
+                        // Only one type's models are loaded here; the Models cache is filled with
+                        // every model.
                         foreach (Model m in db.Models.Where(m => m.ModelTypeId == modelTypeDto.Id).OrderBy(m => m.Name))
                         {
                             ModelDto dto = new ModelMapper().MapEntityToDto(m);
@@ -77,7 +77,7 @@ namespace RCSidekick.Infrastructure.Services
                             list.Add(dto);
                         }
 
-                        RCSidekickData.Models = list;
+                        GetModels();
                         SerializeRCSidekickData();
                     }
                 }
@@ -94,7 +94,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return list;
@@ -125,6 +125,8 @@ namespace RCSidekick.Infrastructure.Services
                 }
                 else
                 {
+                    modelDto.ModelTypeId = dto.ModelTypeId;
+                    modelDto.ModelType = dto.ModelType;
                     modelDto.ModelLabel = dto.ModelLabel;
                     modelDto.ModelName = dto.ModelName;
                     modelDto.PurchasePrice = dto.PurchasePrice;
@@ -143,7 +145,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                throw new Exception("Save Model record failed.", ex);
             }
         }
     }

@@ -48,7 +48,7 @@ namespace RCSidekick.Infrastructure.Services
             {
                 // Any failure is only written to the console and the caller gets whatever list was
                 // built so far, possibly empty.
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
             return modelTypeDtos;
         }
@@ -58,7 +58,7 @@ namespace RCSidekick.Infrastructure.Services
             try
             {
                 // SingleOrDefault throws if two cached records share an id; that exception is
-                // caught below and the save is skipped.
+                // rethrown below and the save is skipped.
                 ModelTypeDto existingDto = RCSidekickRepository.RCSidekickData.ModelTypes.Where(m => m.Id == dto.Id).SingleOrDefault();
                 if (existingDto == null)
                 {
@@ -82,7 +82,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                throw new Exception("Save ModelType record failed.", ex);
             }
         }
     }

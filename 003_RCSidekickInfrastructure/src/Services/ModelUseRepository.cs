@@ -55,7 +55,7 @@ namespace RCSidekick.Infrastructure.Services
             {
                 // Any failure, including a use with no model or battery, returns whatever was
                 // collected before it, which may be an empty list.
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return list;
@@ -71,8 +71,8 @@ namespace RCSidekick.Infrastructure.Services
                 {
                     using (var db = new RCSidekickContext())
                     {
-                        // Only this model's uses are loaded, yet the result becomes the whole
-                        // cache; other models then find no uses until the cache is rebuilt.
+                        // Only this model's uses are loaded here; the cache is filled with every
+                        // use.
                         foreach (ModelUse modelUse in db.ModelUses.Where(mu => mu.ModelId == modelDto.Id).OrderByDescending(mu => mu.DateOfUse))
                         {
                             ModelUseDto dto = new ModelUseMapper().MapEntityToDto(modelUse);
@@ -84,7 +84,7 @@ namespace RCSidekick.Infrastructure.Services
                             list.Add(dto);
                         }
 
-                        RCSidekickData.ModelUses = list;
+                        GetUsage();
                         SerializeRCSidekickData();
                     }
                 }
@@ -103,7 +103,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return list;
@@ -150,7 +150,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                throw new Exception("Save ModelUse record failed.", ex);
             }
         }
     }

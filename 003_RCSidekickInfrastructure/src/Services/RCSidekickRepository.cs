@@ -63,8 +63,8 @@ namespace RCSidekick.Infrastructure.Services
             catch (Exception ex)
             {
                 // The error is only written to the console, and the result may be empty or
-                // partial. Only InnerException is printed, which can be null.
-                Console.WriteLine(ex.InnerException);
+                // partial.
+                Console.WriteLine(ex);
             }
 
             return result;
@@ -115,8 +115,6 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                // This is the only Save that rethrows. Callers of the other Save methods get no
-                // signal that a save failed.
                 throw new Exception("Save BatteryType record failed.", ex);
             }
         }
@@ -169,7 +167,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return result;
@@ -207,9 +205,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch(Exception ex)
             {
-                // Errors are written to the console and not rethrown, so a failed save returns
-                // silently.
-                Console.WriteLine(ex.InnerException);
+                throw new Exception("Save BatteryBrand record failed.", ex);
             }
 
         }
@@ -288,7 +284,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return result;
@@ -330,7 +326,8 @@ namespace RCSidekick.Infrastructure.Services
                             result.Add(cycleDto);
                         }
 
-                        RCSidekickData.Cycles = result;
+                        // The cache takes every cycle, not only this battery's.
+                        this.GetCycles();
 
                         this.SerializeRCSidekickData();
                     }
@@ -358,7 +355,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return result;
@@ -374,7 +371,7 @@ namespace RCSidekick.Infrastructure.Services
             try
             {
                 // Cycles are matched by Id only. An existing record takes every field from the
-                // dto, including IsDirty and UpdateTime as the caller set them.
+                // dto and is marked dirty.
                 var entityRecord = RCSidekickData.Cycles.Where(m => m.Id == dto.Id).SingleOrDefault();
 
                 if (entityRecord == null)
@@ -409,15 +406,15 @@ namespace RCSidekick.Infrastructure.Services
                     entityRecord.IR11 = dto.IR11;
                     entityRecord.IR12 = dto.IR12;
                     entityRecord.IsParallel = dto.IsParallel;
-                    entityRecord.IsDirty = dto.IsDirty;
-                    entityRecord.UpdateTime = dto.UpdateTime;
+                    entityRecord.IsDirty = true;
+                    entityRecord.UpdateTime = DateTime.Now;
                 }
 
                 this.SerializeRCSidekickData();
             }
             catch(Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                throw new Exception("Save Cycle record failed.", ex);
             }
 
         }
@@ -471,7 +468,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
             }
 
             return result;
@@ -519,7 +516,7 @@ namespace RCSidekick.Infrastructure.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                throw new Exception("Save CycleType record failed.", ex);
             }
         }
 

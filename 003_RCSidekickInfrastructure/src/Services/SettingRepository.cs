@@ -23,13 +23,13 @@ namespace RCSidekick.Infrastructure.Services
         {
             try
             {
-                // A missing key gives null, and a failed lookup leaves the value from the last
-                // call in place.
+                // A missing key or a failed lookup gives null.
                 dto = RCSidekickData.Settings.Where(m => m.Key == key).FirstOrDefault();
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                Console.WriteLine(ex);
+                dto = null;
             }
 
             return dto;
@@ -47,7 +47,7 @@ namespace RCSidekick.Infrastructure.Services
             try
             {
                 // Only keys already in RCSidekickData.Settings can be updated; any other key ends
-                // in the catch below.
+                // in the catch below, which rethrows.
                 SettingDto settingDto = RCSidekickData.Settings.Where(m => m.Key == dto.Key).FirstOrDefault();
 
                 settingDto.Value = dto.Value;
@@ -57,10 +57,11 @@ namespace RCSidekick.Infrastructure.Services
                 File.WriteAllText(@".\domain\rcsidekick.json", JsonConvert.SerializeObject(RCSidekickData));
 
                 Console.WriteLine("Setting record updated.");
+                num = 1;
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.InnerException);
+                throw new Exception("Update Setting record failed.", ex);
             }
 
             return num;

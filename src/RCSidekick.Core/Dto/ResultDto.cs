@@ -50,9 +50,9 @@ namespace RCSidekick.Core.Dto
         /// </summary>
         public string ResultString(string key)
         {
-            var v = this.Result[key];
+            var value = this.Result[key];
 
-            return v == default(object) ? "" : v.ToString();
+            return value == default(object) ? "" : value.ToString();
         }
 
         public XmlSchema GetSchema()

@@ -8,8 +8,7 @@ namespace RCSidekick.Utilities {
             if (packVoltage == null) {
                 return null;
             }
-            decimal mod = (decimal)cellsInSeries;
-            return mod * packVoltage;
+            return cellsInSeries * packVoltage;
         }
     }
 }

@@ -14,7 +14,7 @@ namespace RCSidekick.Core.Utilities
 
             if (packVoltage.HasValue)
             {
-                calculated = (decimal) cellsInSeries*packVoltage;
+                calculated = cellsInSeries*packVoltage;
             }
             return calculated;
         }

@@ -22,18 +22,18 @@ namespace RCSidekick.UI
 
 			// Get the application information from the executing assembly
 
-			Assembly api = System.Reflection.Assembly.GetExecutingAssembly(); 
+			Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly(); 
 			// Reads the version resource of the executing assembly's file, so the labels show
 			// whatever product, company, version and comments it carries.
-			System.Diagnostics.FileVersionInfo fi = System.Diagnostics.FileVersionInfo.GetVersionInfo(api.Location);
+			System.Diagnostics.FileVersionInfo versionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(assembly.Location);
 
 			// Fill in the information on the about form
 
-			this.Text = String.Format("About {0}", fi.ProductName);
-			ctlProductName.Text = fi.ProductName;
-			ctlProductCompany.Text = fi.CompanyName;
-			ctlProductVersion.Text = String.Format("Version: {0}", fi.FileVersion);
-			ctlProductComments.Text = fi.Comments;
+			this.Text = String.Format("About {0}", versionInfo.ProductName);
+			ctlProductName.Text = versionInfo.ProductName;
+			ctlProductCompany.Text = versionInfo.CompanyName;
+			ctlProductVersion.Text = String.Format("Version: {0}", versionInfo.FileVersion);
+			ctlProductComments.Text = versionInfo.Comments;
 		}
 	}
 }

@@ -20,7 +20,7 @@ namespace RCSidekick.UI
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager( typeof( CycleForm ) );
       this.label1 = new System.Windows.Forms.Label();
       this.mNotes = new System.Windows.Forms.TextBox();
-      this.mSelectCycleType = new System.Windows.Forms.Button();
+      this.mNewCycleType = new System.Windows.Forms.Button();
       this.mCancel = new System.Windows.Forms.Button();
       this.mOK = new System.Windows.Forms.Button();
       this.mCycleDate = new System.Windows.Forms.DateTimePicker();
@@ -91,15 +91,15 @@ namespace RCSidekick.UI
       this.mNotes.Size = new System.Drawing.Size( 661, 52 );
       this.mNotes.TabIndex = 15;
       // 
-      // mSelectCycleType
+      // mNewCycleType
       // 
-      this.mSelectCycleType.Image = ( (System.Drawing.Image)( resources.GetObject( "mSelectCycleType.Image" ) ) );
-      this.mSelectCycleType.Location = new System.Drawing.Point( 260, 225 );
-      this.mSelectCycleType.Name = "mSelectCycleType";
-      this.mSelectCycleType.Size = new System.Drawing.Size( 25, 23 );
-      this.mSelectCycleType.TabIndex = 6;
-      this.mSelectCycleType.UseVisualStyleBackColor = true;
-      this.mSelectCycleType.Click += new System.EventHandler( this.ctlNewCycleType_Click );
+      this.mNewCycleType.Image = ( (System.Drawing.Image)( resources.GetObject( "mNewCycleType.Image" ) ) );
+      this.mNewCycleType.Location = new System.Drawing.Point( 260, 225 );
+      this.mNewCycleType.Name = "mNewCycleType";
+      this.mNewCycleType.Size = new System.Drawing.Size( 25, 23 );
+      this.mNewCycleType.TabIndex = 6;
+      this.mNewCycleType.UseVisualStyleBackColor = true;
+      this.mNewCycleType.Click += new System.EventHandler( this.ctlNewCycleType_Click );
       // 
       // mCancel
       // 
@@ -603,7 +603,7 @@ namespace RCSidekick.UI
       this.Controls.Add( this.label5 );
       this.Controls.Add( this.label1 );
       this.Controls.Add( this.mNotes );
-      this.Controls.Add( this.mSelectCycleType );
+      this.Controls.Add( this.mNewCycleType );
       this.Controls.Add( this.mCancel );
       this.Controls.Add( this.mOK );
       this.Controls.Add( this.mCycleDate );
@@ -628,7 +628,7 @@ namespace RCSidekick.UI
 
     private System.Windows.Forms.Label label1;
     private System.Windows.Forms.TextBox mNotes;
-    private System.Windows.Forms.Button mSelectCycleType;
+    private System.Windows.Forms.Button mNewCycleType;
     private System.Windows.Forms.Button mCancel;
     private System.Windows.Forms.Button mOK;
     private System.Windows.Forms.DateTimePicker mCycleDate;

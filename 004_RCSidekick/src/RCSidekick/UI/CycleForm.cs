@@ -321,8 +321,8 @@ namespace RCSidekick.UI
     {
       try
       {
-        CycleTypeRepository cycleTypeRepostory = new CycleTypeRepository( databaseHelper );
-        cycleTypeRepostory.Save( cycleTypeModel );
+        CycleTypeRepository cycleTypeRepository = new CycleTypeRepository( databaseHelper );
+        cycleTypeRepository.Save( cycleTypeModel );
       }
       catch( System.Exception ex )
       {

@@ -241,7 +241,7 @@ namespace RCSidekick.UnitTests
                     FormDriver.Find<TextBox>(dialog, "mType").Text = "Break-in";
                     Click(dialog, "mOK");
                 });
-                Click(form, "mSelectCycleType");
+                Click(form, "mNewCycleType");
                 Assert.AreEqual("Break-in", types.Text);
 
                 FormDriver.When(m => m is CycleTypeForm, dialog =>

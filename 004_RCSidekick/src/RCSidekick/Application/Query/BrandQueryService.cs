@@ -15,15 +15,15 @@ namespace RCSidekick.Application.Query
         /// </summary>
         public List<BaseDto> GetBaseDtos()
         {
-            List<BaseDto> testList = new List<BaseDto>();
+            List<BaseDto> baseDtos = new List<BaseDto>();
 
             List<BatteryBrandDto> batteryBrands = new BatteryBrandRepository().GetBatteryBrands();
             foreach (var dto in batteryBrands)
             {
-                testList.Add(dto);
+                baseDtos.Add(dto);
             }
 
-            return testList;
+            return baseDtos;
         }
 
         public List<BatteryBrandDto> GetBrands()

@@ -76,12 +76,12 @@ namespace RCSidekick.Infrastructure.Services
         /// </summary>
         public Battery GetBatteryById(int id)
         {
-            Battery batteries = new Battery();
+            Battery battery = new Battery();
             try
             {
                 using (SQLite.Net.SQLiteConnection db = dbHelper.GetWritableDatabase())
                 {
-                    batteries = db.Table<Battery>().Where(m => m.Id == id).SingleOrDefault();
+                    battery = db.Table<Battery>().Where(m => m.Id == id).SingleOrDefault();
                 }
             }
             catch (Exception ex)
@@ -89,7 +89,7 @@ namespace RCSidekick.Infrastructure.Services
                 Console.WriteLine(ex);
             }
 
-            return batteries;
+            return battery;
         }
 
         /// <summary>

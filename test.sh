@@ -9,7 +9,7 @@ DEBIAN_FRONTEND=noninteractive apt-get install -y mono-complete xvfb xauth
 dotnet build RCSidekick.sln -c Release
 
 packages="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"
-out="$PWD/004_RCSidekick/src/RCSidekick/UnitTests/bin/Release/net48"
+out="$PWD/src/RCSidekick/UnitTests/bin/Release/net48"
 rm -f "$out/TestResult.xml"
 status=0
 MONO_IOMAP=all xvfb-run -a mono "$packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe" \

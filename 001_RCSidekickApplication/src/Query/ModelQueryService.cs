@@ -12,8 +12,8 @@ namespace RCSidekick.Application.Query
         public List<ModelDto> GetModelsByType(ModelTypeDto modelTypeDto)
         {
             // The type DTO is passed through as is; the filtering happens in the repository.
-            var brands = new ModelRepository().GetModelsByType(modelTypeDto);
-            return brands;
+            var models = new ModelRepository().GetModelsByType(modelTypeDto);
+            return models;
         }
 
         /// <summary>
